@@ -164,7 +164,7 @@ public class GUIManager : MonoBehaviour
   public void fire()
   {
     // The pooler is found by name, e.g. weapon "Shell" uses the object "ShellObjectPooler".
-    ShellPoolerScript sc = GameObject.Find(GameManager.weaponSelected + "ObjectPooler").GetComponent<ShellPoolerScript>();
+    ObjectPoolerScript sc = GameObject.Find(GameManager.weaponSelected + "ObjectPooler").GetComponent<ObjectPoolerScript>();
     GameObject shell = sc.GetPooledObject();
 
     // An empty pool means no shot: nothing is counted, and no smoke or sound is produced.

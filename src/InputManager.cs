@@ -215,7 +215,7 @@ public class InputManager : MonoBehaviour
     public void fire()
     {
         // Grab the shot pooler
-        ShellPoolerScript nextShell = GameObject.Find(GameManager.weaponSelected + "ObjectPooler").GetComponent<ShellPoolerScript>();
+        ObjectPoolerScript nextShell = GameObject.Find(GameManager.weaponSelected + "ObjectPooler").GetComponent<ObjectPoolerScript>();
 
         // Retrieve an available shell from the shell pooler
         GameObject shellFired = nextShell.GetPooledObject();
