@@ -93,7 +93,9 @@ public class MainMenuInputManager : MonoBehaviour {
             if (Input.GetButtonUp("Fire1") && !buttonPressed) {
                 //This is the same as pressing the "Yes" button
                 GameManager.instance.New();
-                // New resets state before the tutorial scene loads.
+                // New zeroes the save file only; loading it back resets the career in memory
+                // before the tutorial scene loads.
+                GameManager.instance.Load();
                 Application.LoadLevel("DroneTutorial");
             }
             else if (Input.GetButtonUp("Fire2") && !buttonPressed) {
