@@ -39,6 +39,8 @@ public class InputManager : MonoBehaviour
         // throw.
         PlayerCamera = GameObject.Find("Main Camera").GetComponent<Camera>();
         DroneCamera = GameObject.Find("DroneCamera").GetComponent<Camera>();
+        // controlSet is static: every Game scene opens in the player view.
+        GameManager.controlSet = "PlayerView";
     }
 
     public void SetDroneCameraActive()
