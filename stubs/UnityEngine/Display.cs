@@ -26,8 +26,7 @@ namespace UnityEngine
     public class Animator : Behaviour
     {
         readonly Dictionary<string, float> floats = new Dictionary<string, float>();
-        /// <summary>The state last played.</summary>
-        public string state;
+        string state;
 
         public void Play(string stateName) { state = stateName; }
         public void Play(string stateName, int layer, float normalizedTime) { state = stateName; }

@@ -14,16 +14,13 @@ namespace UnityEngine
         static readonly List<string> started = new List<string>();
         public AudioClip clip;
 
-        public bool isPlaying { get; private set; }
-
         public void Play()
         {
-            isPlaying = clip != null;
-            if (isPlaying)
+            if (clip != null)
                 started.Add(clip.name);
         }
 
-        public void Stop() { isPlaying = false; }
+        public void Stop() { }
 
         /// <summary>The names of the clips started since the last call.</summary>
         public static List<string> TakeStarted()
