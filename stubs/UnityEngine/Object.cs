@@ -26,7 +26,7 @@ namespace UnityEngine
 
         public static void DontDestroyOnLoad(Object target)
         {
-            ((target as Component)?.gameObject ?? (GameObject)target).persistent = true;
+            ((GameObject)target).persistent = true;
         }
 
         // As in the engine, a destroyed object compares equal to null.
