@@ -40,8 +40,9 @@ public class GUIManager : MonoBehaviour
     }
 
     
-    PlayerCamera.enabled = true;
+    // Outside Game both fields are Main Camera, so it is disabled first and left enabled.
     DroneCamera.enabled = false;
+    PlayerCamera.enabled = true;
   }
 
   //-------------------------------------------------------------------

@@ -69,8 +69,10 @@ public class GameManager : MonoBehaviour
   //-------------------------------------------------------------------------
   void OnEnable()
   {
-      // Load runs on enable; with no save file it creates one with zero values.
-      Load();
+      // Load runs on enable; with no save file it creates one with zero values. A duplicate that
+      // Awake is destroying leaves the statics as they are.
+      if (instance == this)
+        Load();
   }
 
   //-------------------------------------------------------------------------

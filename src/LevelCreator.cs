@@ -902,9 +902,7 @@ public class LevelCreator : MonoBehaviour {
 			if (setWhatToSpawn == 0) {
 				//monsters
 				GameObject monsterTile = Instantiate (Resources.Load (("Monster_" + Random.Range (1, 6)), typeof(GameObject))) as GameObject;
-				// yPos already equals baseHeight * tileSize, so adding baseHeight again puts
-				// spawns baseHeight + 1 rows above the top surface, not on it.
-				monsterTile.transform.position = new Vector3 (xPos + j * tileSize, yPos + (topHeight + baseHeight+1) * tileSize, 0);
+				monsterTile.transform.position = new Vector3 (xPos + j * tileSize, yPos + (topHeight) * tileSize, 0);
 				monsterTile.name = "Monster";
 				monsterTile.transform.parent = GameObject.Find ("Monsters").transform; //Link him to the level
 				monsterTile.tag = "Monster";
@@ -913,7 +911,7 @@ public class LevelCreator : MonoBehaviour {
 			if (setWhatToSpawn == 1) {
 				//houses
 				GameObject houseTile = Instantiate (Resources.Load (("House_" + Random.Range (1, 4)), typeof(GameObject))) as GameObject;
-				houseTile.transform.position = new Vector3 (xPos + j * tileSize, yPos + (topHeight + baseHeight+1) * tileSize, 0);
+				houseTile.transform.position = new Vector3 (xPos + j * tileSize, yPos + (topHeight) * tileSize, 0);
 				houseTile.name = "House";
 				houseTile.transform.parent = GameObject.Find ("Houses").transform; //Link him to the level
 			}
@@ -921,7 +919,7 @@ public class LevelCreator : MonoBehaviour {
 			if (setWhatToSpawn == 2) {
 				//monsters
 				GameObject monsterTile = Instantiate (Resources.Load (("Monster_" + Random.Range (1, 6)), typeof(GameObject))) as GameObject;
-				monsterTile.transform.position = new Vector3 (xPos + j * tileSize, yPos + (topHeight + baseHeight+1) * tileSize, 0);
+				monsterTile.transform.position = new Vector3 (xPos + j * tileSize, yPos + (topHeight) * tileSize, 0);
 				monsterTile.name = "Monster";
 				monsterTile.transform.parent = GameObject.Find ("Monsters").transform; //Link him to the level
 				monsterTile.tag = "Monster";
@@ -930,7 +928,7 @@ public class LevelCreator : MonoBehaviour {
 			if (setWhatToSpawn == 3) {
 				//people
 				GameObject personTile = Instantiate (Resources.Load (("Person_" + Random.Range (1, 7)), typeof(GameObject))) as GameObject;
-				personTile.transform.position = new Vector3 (xPos + j * tileSize, yPos + (topHeight + baseHeight+1) * tileSize, 0);
+				personTile.transform.position = new Vector3 (xPos + j * tileSize, yPos + (topHeight) * tileSize, 0);
 				personTile.name = "Person";
 				personTile.transform.parent = GameObject.Find ("People").transform; //Link him to the level
 

@@ -85,6 +85,7 @@ public class GameTests
     public void AbortPanelAndTheNextGameStartsInPlayerView()
     {
         Play.Start("Game");
+        GameManager.XP = 100;
         Play.Press("Fire2");
         Assert.True(Play.Find("AbortControls").activeSelf);
         Assert.False(Play.Find("PlayerControls").activeSelf || Play.Find("HUD").activeSelf);
@@ -94,6 +95,7 @@ public class GameTests
         Play.Press("Fire2");
         Play.Press("Fire1");
         Assert.Equal("Main", Application.loadedLevelName);
+        Assert.Equal(100, GameManager.XP);
 
         Play.Press("Fire1");
         Play.Press("Fire1");

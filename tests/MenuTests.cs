@@ -10,6 +10,7 @@ public class MenuTests
     public void MainMenuPanelsBackKeysQuitAndLoad()
     {
         Play.Start("Main");
+        Assert.True(Play.Find("Main Camera").GetComponent<Camera>().enabled);
         Play.Press("Fire1");
         Assert.True(Play.Find("HuntMenuPanel").activeSelf);
         Assert.False(Play.Find("MainMenuPanel").activeSelf);
