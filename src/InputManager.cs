@@ -250,7 +250,7 @@ public class InputManager : MonoBehaviour
         shellFired.transform.localEulerAngles = GameObject.Find("Barrel").transform.localEulerAngles;
 
         // Give the shell a forward force based parameters from the current level
-        shellFired.GetComponent<Rigidbody2D>().AddForce(shellFired.transform.up * (float)(GameManager.shootingPower * 2));
+        shellFired.GetComponent<Rigidbody2D>().AddForce(shellFired.transform.up * (GameManager.shootingPower * 2));
 
         // Play the weapon's sound
         SoundBoard.instance.PlaySingle(shootSound1);

@@ -78,20 +78,20 @@ public class MonsterScript : MonoBehaviour {
     /// </summary>
     private void explodeBlood() {
         GameManager.levelAccidents++;
-        GameObject exp = (GameObject)Instantiate(UnityEngine.Resources.Load("BloodExplosion", typeof(GameObject))) as GameObject;
+        GameObject exp = Instantiate(UnityEngine.Resources.Load("BloodExplosion", typeof(GameObject))) as GameObject;
         exp.transform.position = otherPos;
         // Every effect is renamed "Shell(Clone)" regardless of its prefab.
         exp.name = "Shell(Clone)";
     }
 
     private void spewJuice() {
-        GameObject exp = (GameObject)Instantiate(UnityEngine.Resources.Load("JuiceExplosion", typeof(GameObject))) as GameObject;
+        GameObject exp = Instantiate(UnityEngine.Resources.Load("JuiceExplosion", typeof(GameObject))) as GameObject;
         exp.transform.position = otherPos;
         exp.name = "Shell(Clone)";
     }
 
     private void splash() {
-        GameObject exp = (GameObject)Instantiate(UnityEngine.Resources.Load("WaterExplosion", typeof(GameObject))) as GameObject;
+        GameObject exp = Instantiate(UnityEngine.Resources.Load("WaterExplosion", typeof(GameObject))) as GameObject;
         exp.transform.position = this.transform.position;
         exp.name = "Shell(Clone)";
     }

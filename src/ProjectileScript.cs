@@ -41,19 +41,19 @@ public class ProjectileScript : MonoBehaviour {
     }
 
     private void explodeBlood() {
-        GameObject exp = (GameObject)Instantiate(UnityEngine.Resources.Load("BloodExplosion", typeof(GameObject))) as GameObject;
+        GameObject exp = Instantiate(UnityEngine.Resources.Load("BloodExplosion", typeof(GameObject))) as GameObject;
         exp.transform.position = hitObjTransform.position;
         exp.name = "Shell(Clone)";
     }
 
     private void explodeDirt() {
-        GameObject exp = (GameObject)Instantiate(UnityEngine.Resources.Load("DirtExplosion", typeof(GameObject))) as GameObject;
+        GameObject exp = Instantiate(UnityEngine.Resources.Load("DirtExplosion", typeof(GameObject))) as GameObject;
         exp.transform.position = hitObjTransform.position;
         exp.name = "Shell(Clone)";
     }
 
     private void explodeMonster() {
-        GameObject exp = (GameObject)Instantiate(UnityEngine.Resources.Load("Monster1Explosion", typeof(GameObject))) as GameObject;
+        GameObject exp = Instantiate(UnityEngine.Resources.Load("Monster1Explosion", typeof(GameObject))) as GameObject;
         exp.transform.position = hitObjTransform.position;
         exp.name = "Shell(Clone)";
     }
