@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Runtime;
 using System.IO;
 
 /// <summary>
@@ -181,7 +180,6 @@ public class GameManager : MonoBehaviour
       money = data.money;
       totalAccidents = data.accidents;
       days = data.days;
-      money = data.money;
       }else{
       //Otherwise start the data file over from new.
       New();
