@@ -165,8 +165,8 @@ public class GUIManager : MonoBehaviour
   public void fire()
   {
     // The pooler is found by name, e.g. weapon "Shell" uses the object "ShellObjectPooler".
-    ObjectPoolerScript sc = GameObject.Find(GameManager.weaponSelected + "ObjectPooler").GetComponent<ObjectPoolerScript>();
-    GameObject shell = sc.GetPooledObject();
+    ObjectPoolerScript shellPooler = GameObject.Find(GameManager.weaponSelected + "ObjectPooler").GetComponent<ObjectPoolerScript>();
+    GameObject shell = shellPooler.GetPooledObject();
 
     // An empty pool means no shot: nothing is counted, and no smoke or sound is produced.
     if(shell == null)

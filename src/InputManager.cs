@@ -217,10 +217,10 @@ public class InputManager : MonoBehaviour
     public void fire()
     {
         // Grab the shot pooler
-        ObjectPoolerScript nextShell = GameObject.Find(GameManager.weaponSelected + "ObjectPooler").GetComponent<ObjectPoolerScript>();
+        ObjectPoolerScript shellPooler = GameObject.Find(GameManager.weaponSelected + "ObjectPooler").GetComponent<ObjectPoolerScript>();
 
         // Retrieve an available shell from the shell pooler
-        GameObject shellFired = nextShell.GetPooledObject();
+        GameObject shellFired = shellPooler.GetPooledObject();
 
         // If there is no shot available, bail
         if (shellFired == null)
