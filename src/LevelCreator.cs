@@ -386,25 +386,25 @@ public class LevelCreator : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Builds tileWidth columns (4 to 16), each islandWidth tiles tall (6 to 12), with x from i and
+	/// Builds columnCount columns (4 to 16), each columnHeight tiles tall (6 to 12), with x from i and
 	/// y from j. A background tile fills every cell. A foreground tile and a spawned object are
 	/// added only where the counter hits maxHeight.
 	/// </summary>
 	void CreateStairIsland ()
 	{
-		int islandWidth = Random.Range (6, 13); // stairs step every this much
+		int columnHeight = Random.Range (6, 13); // stairs step every this much
 		int maxHeight = Random.Range (3, 7); // highest a stair goes
-		int tileWidth = Random.Range (4, 17); // stair duration
+		int columnCount = Random.Range (4, 17); // stair duration
 
 		// This counter is not reset per column. It cycles 0 to maxHeight across all cells in
 		// column-major order, so one cell in every maxHeight + 1 gets a high tile. The cycle
 		// carries over column boundaries, which shifts the marked rows from column to column and
-		// gives the stair effect. Example: maxHeight 3 and islandWidth 6 mark rows 3 in column 0,
+		// gives the stair effect. Example: maxHeight 3 and columnHeight 6 mark rows 3 in column 0,
 		// rows 1 and 5 in column 1, and row 3 in column 2.
 		int count = 0;
 
-		for (int i = 0; i < tileWidth; i++) {
-			for (int j = 0; j < islandWidth; j++) {
+		for (int i = 0; i < columnCount; i++) {
+			for (int j = 0; j < columnHeight; j++) {
 				if (count == maxHeight) {
 					GameObject dirtTileHigh = Instantiate (Resources.Load (("Dirt_" + Random.Range (29, 33)), typeof(GameObject))) as GameObject;
 
@@ -638,22 +638,22 @@ public class LevelCreator : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// The base is a block maxHeight columns wide (x from i) and islandWidth tiles tall (y from j).
-	/// The cap is finalYPos columns wide and starts at the top of the base.
+	/// The base is a block baseWidth columns wide (x from i) and baseHeight tiles tall (y from j).
+	/// The cap is capWidth columns wide and starts at the top of the base.
 	/// </summary>
 	void CreateMushroomIsland ()
 	{
-		int islandWidth = Random.Range (4, 9);
-		int maxHeight = Random.Range (2, 5);
-		int tileWidth = Random.Range (2, 5);
+		int baseHeight = Random.Range (4, 9);
+		int baseWidth = Random.Range (2, 5);
+		int minCapHeight = Random.Range (2, 5);
 		// The cap is always 2 to 8 columns wider than the base, because the extra amount is added
-		// to maxHeight.
-		int finalYPos = maxHeight + Random.Range (2, 9);
+		// to baseWidth.
+		int capWidth = baseWidth + Random.Range (2, 9);
 
 
 		//Draw the base of the mushroom
-		for (int i = 0; i < maxHeight; i++) {
-			for (int j = 0; j < islandWidth; j++) {
+		for (int i = 0; i < baseWidth; i++) {
+			for (int j = 0; j < baseHeight; j++) {
 				
 
 				GameObject dirtTile = Instantiate (Resources.Load (("Dirt_" + Random.Range (17, 23)), typeof(GameObject))) as GameObject;
@@ -672,16 +672,16 @@ public class LevelCreator : MonoBehaviour {
 		}
 
 		//Draw the cap of the mushroom
-		yPos = tileSize * islandWidth;
+		yPos = tileSize * baseHeight;
 		// Shifts the cap left by half its extra width, so it is centred over the base. Example:
-		// finalYPos - maxHeight = 4 gives a shift of 1.6 * 4 / 2 = 3.2, which is two tiles. An odd
+		// capWidth - baseWidth = 4 gives a shift of 1.6 * 4 / 2 = 3.2, which is two tiles. An odd
 		// difference gives a half-tile shift.
-		xPos -= tileSize * (finalYPos - maxHeight) / 2;
+		xPos -= tileSize * (capWidth - baseWidth) / 2;
 
 
-		for (int i = 0; i < finalYPos; i++) {
-			// tilewidth update for each height
-			int tileHeight = tileWidth + Random.Range (0, i);
+		for (int i = 0; i < capWidth; i++) {
+			// column height update for each cap column
+			int tileHeight = minCapHeight + Random.Range (0, i);
 
 
 			for (int j = 0; j < tileHeight; j++) {
@@ -764,15 +764,15 @@ public class LevelCreator : MonoBehaviour {
 	/// </summary>
 	void CreateInfectedMushroomIsland ()
 	{
-		int islandWidth = Random.Range (4, 9);
-		int maxHeight = Random.Range (2, 5);
-		int tileWidth = Random.Range (2, 5);
-		int finalYPos = maxHeight + Random.Range (2, 9);
+		int baseHeight = Random.Range (4, 9);
+		int baseWidth = Random.Range (2, 5);
+		int minCapHeight = Random.Range (2, 5);
+		int capWidth = baseWidth + Random.Range (2, 9);
 
 
 		//Draw the base of the mushroom
-		for (int i = 0; i < maxHeight; i++) {
-			for (int j = 0; j < islandWidth; j++) {
+		for (int i = 0; i < baseWidth; i++) {
+			for (int j = 0; j < baseHeight; j++) {
 				
 
 				GameObject dirtTile = Instantiate (Resources.Load (("Dirt_" + Random.Range (33, 36)), typeof(GameObject))) as GameObject;
@@ -791,14 +791,14 @@ public class LevelCreator : MonoBehaviour {
 		}
 
 		//Draw the cap of the mushroom
-		yPos = tileSize * islandWidth;
+		yPos = tileSize * baseHeight;
 		// Centres the cap over the base. See the worked shift in CreateMushroomIsland.
-		xPos -= tileSize * (finalYPos - maxHeight) / 2;
+		xPos -= tileSize * (capWidth - baseWidth) / 2;
 
 
-		for (int i = 0; i < finalYPos; i++) {
-			// tilewidth update for each height
-			int tileHeight = tileWidth + Random.Range (0, i);
+		for (int i = 0; i < capWidth; i++) {
+			// column height update for each cap column
+			int tileHeight = minCapHeight + Random.Range (0, i);
 
 
 			for (int j = 0; j < tileHeight; j++) {
@@ -824,13 +824,12 @@ public class LevelCreator : MonoBehaviour {
 
 	/// <summary>
 	/// The base is baseWidth columns by baseHeight rows, and the top is topWidth columns by
-	/// topHeight rows. The parameter names do not match the comments below: the code uses w for x
-	/// and h for y.
+	/// topHeight rows.
 	/// </summary>
 	void CreateTIsland (int baseHeight,int baseWidth,int topHeight, int topWidth)
 	{
-		//baseHeight represents creation duration for base icrement on x axis
-		//baseWidth represents longest height of T
+		//baseWidth represents creation duration for base icrement on x axis
+		//baseHeight represents longest height of T
 
 		for (int w = 0; w < baseWidth; w++) {
 			for (int h = 0; h < baseHeight; h++) {
@@ -1111,26 +1110,24 @@ public class LevelCreator : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Each pass of h lays islandWidth columns that are tileWidth tall, starting at the current
+	/// Each pass of h lays islandWidth columns that are columnHeight tall, starting at the current
 	/// xPos. The two end columns get an extra floor tile and a person. The middle columns get a
 	/// monster. Then the origin moves right, so the passes sit side by side.
 	/// </summary>
 	void CreatePitsIsland ()
 	{
-		//islandWidth = number of horizontal pits, maxHeight = number of lines, tileWidth = pit duration on x axis
+		//islandWidth = number of horizontal pits, passCount = number of lines, columnHeight = pit depth on y axis
 		int islandWidth = Random.Range (4, 9);
-		int maxHeight = Random.Range (2, 5);
-		int tileWidth = Random.Range (3, 7);
+		int passCount = Random.Range (2, 5);
+		int columnHeight = Random.Range (3, 7);
 
 		// build an island
-		for (int h = 0; h < maxHeight; h++) {
+		for (int h = 0; h < passCount; h++) {
 			//number of pits
 			for (int w = 0; w < islandWidth; w++) {
-				//pit size/duration (on x axis)
-				for (int t = 0; t < tileWidth; t++) {
+				//pit depth (on y axis)
+				for (int t = 0; t < columnHeight; t++) {
 					
-					// x comes from w and y from t, so tileWidth is each column's height despite
-					// its name.
 					GameObject dirtTile = Instantiate (Resources.Load (("Dirt_" + Random.Range (14, 19)), typeof(GameObject))) as GameObject;
 
 					//needs multiple variable arithmetic
@@ -1155,23 +1152,23 @@ public class LevelCreator : MonoBehaviour {
 				if (w == 0 || w == islandWidth-1) {
 					//draw floor
 					GameObject dirtTile = Instantiate (Resources.Load (("Dirt_" + Random.Range (14, 19)), typeof(GameObject))) as GameObject;
-					// The extra tile sits at row tileWidth, directly on top of the column. The
+					// The extra tile sits at row columnHeight, directly on top of the column. The
 					// person is placed in that same cell.
-					dirtTile.transform.position = new Vector3 (xPos + w * tileSize, yPos + tileWidth * tileSize, 0);
+					dirtTile.transform.position = new Vector3 (xPos + w * tileSize, yPos + columnHeight * tileSize, 0);
 					dirtTile.name = "Dirt";
 					dirtTile.transform.parent = GameObject.Find ("Island").transform;
 
 					//draw background dirt
 					GameObject dirtTile2 = Instantiate (Resources.Load (("DirtBg_" + Random.Range (1, 4)), typeof(GameObject))) as GameObject;
 
-					dirtTile2.transform.position = new Vector3 (xPos + w * tileSize, yPos + tileWidth * tileSize, 0);
+					dirtTile2.transform.position = new Vector3 (xPos + w * tileSize, yPos + columnHeight * tileSize, 0);
 					dirtTile2.name = "Dirt";
 					dirtTile2.transform.parent = GameObject.Find ("Island").transform;
 
 					//spawn a person on the ground
 
 					GameObject personTile = Instantiate (Resources.Load (("Person_" + Random.Range (1, 7)), typeof(GameObject))) as GameObject;
-					personTile.transform.position = new Vector3 (xPos + w * tileSize, yPos + tileWidth * tileSize, 0);
+					personTile.transform.position = new Vector3 (xPos + w * tileSize, yPos + columnHeight * tileSize, 0);
 					personTile.name = "Person";
 					personTile.transform.parent = GameObject.Find ("People").transform; //Link him to the level
 
@@ -1179,8 +1176,8 @@ public class LevelCreator : MonoBehaviour {
 					//create monster
 					GameObject monsterTile = Instantiate (Resources.Load (("Monster_" + Random.Range (1, 6)), typeof(GameObject))) as GameObject;
 					// Inner columns have no extra tile, so the monster floats one row above the
-					// column top (row tileWidth + 1).
-					monsterTile.transform.position = new Vector3 (xPos + w * tileSize, yPos + (tileWidth + 1) * tileSize, 0);
+					// column top (row columnHeight + 1).
+					monsterTile.transform.position = new Vector3 (xPos + w * tileSize, yPos + (columnHeight + 1) * tileSize, 0);
 					monsterTile.name = "Monster";
 					monsterTile.transform.parent = GameObject.Find ("Monsters").transform; //Link him to the level
 					monsterTile.tag = "Monster";
@@ -1195,7 +1192,7 @@ public class LevelCreator : MonoBehaviour {
 			islandWidth = Random.Range (3, 7);
 			// Only the first pass uses the initial ranges. Later passes take width 3 to 6 and
 			// height 3 to 10.
-			tileWidth = Random.Range (3, 11);
+			columnHeight = Random.Range (3, 11);
 
 		}
 
@@ -1212,7 +1209,7 @@ public class LevelCreator : MonoBehaviour {
 		// re-rolled at the end of every ground column.
 		int maxHeight = minHeight + Random.Range (0, 2);
 		// The ground run is always 2 to 4 columns longer than the first plant section.
-		int groundHeight = islandWidth + Random.Range (2, 5);
+		int groundWidth = islandWidth + Random.Range (2, 5);
 
 		// Draw a base and draw something on the top
 		for (int i = 0; i < islandWidth; i++) {
@@ -1253,7 +1250,7 @@ public class LevelCreator : MonoBehaviour {
 		// Absolute, so the ground run starts right after the first section only when the origin
 		// began at x = 0.
 		xPos = islandWidth * tileSize;
-		for (int k = 0; k < groundHeight; k++) {
+		for (int k = 0; k < groundWidth; k++) {
 		
 			for (int l = 0; l < maxHeight; l++) {
 			
@@ -1307,7 +1304,7 @@ public class LevelCreator : MonoBehaviour {
 		}
 
 		// Relative this time, so the last section begins right after the ground run.
-		xPos = xPos + (groundHeight * tileSize);
+		xPos = xPos + (groundWidth * tileSize);
 
 		//now repeat drawing plants and alternating between monsters and stuff
 
@@ -1353,15 +1350,15 @@ public class LevelCreator : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// A U shape. The left wall steps down from wideRange toward baseLow, a flat floor follows, and
-	/// the right wall steps back up to the starting height. The column height is wideRange on the
-	/// walls and baseLow on the floor.
+	/// A U shape. The left wall steps down from the starting columnHeight toward baseLow, a flat
+	/// floor follows, and the right wall steps back up to the starting height. Floor columns are
+	/// baseLow tall.
 	/// </summary>
 	void CreateBowlIsland ()
 	{
-		int wideRange = Random.Range (8, 13);
+		int columnHeight = Random.Range (8, 13);
 		// The starting height is kept so the right wall can stop when it climbs back to it.
-		int baseHeight = wideRange;
+		int baseHeight = columnHeight;
 		int baseLow = Random.Range (2, 5);
 		int finalWidth = Random.Range (2, 7);
 		int heightLeftRange = Random.Range (1, 5);
@@ -1376,7 +1373,7 @@ public class LevelCreator : MonoBehaviour {
 			highestBasePosition = highestBasePosition + j;
 
 			//build on the y axis
-			for (int k = 0; k < wideRange; k++) {
+			for (int k = 0; k < columnHeight; k++) {
 
 
 				GameObject dirtTile = Instantiate (Resources.Load (("Dirt_" + Random.Range (20, 22)), typeof(GameObject))) as GameObject;
@@ -1408,9 +1405,9 @@ public class LevelCreator : MonoBehaviour {
 			if (setWhatToSpawn == 0) {	
 				//create monster on top, yay :D
 				GameObject monsterTile = Instantiate (Resources.Load (("Monster_" + Random.Range (1, 6)), typeof(GameObject))) as GameObject;
-				// Placed at row wideRange, directly on this column's top, because wideRange is
-				// only reduced after this point.
-				monsterTile.transform.position = new Vector3 (xPos + j * tileSize, yPos + wideRange * tileSize, 0);
+				// Placed at row columnHeight, directly on this column's top, because columnHeight
+				// is only reduced after this point.
+				monsterTile.transform.position = new Vector3 (xPos + j * tileSize, yPos + columnHeight * tileSize, 0);
 				monsterTile.name = "Monster";
 				monsterTile.transform.parent = GameObject.Find ("Monsters").transform; //Link him to the level
 				monsterTile.tag = "Monster";
@@ -1420,15 +1417,15 @@ public class LevelCreator : MonoBehaviour {
 			if (setWhatToSpawn == 1) {	
 				//create person on top
 				GameObject PersonTile = Instantiate (Resources.Load (("Person_" + Random.Range (1, 7)), typeof(GameObject))) as GameObject;
-				PersonTile.transform.position = new Vector3 (xPos + j * tileSize, yPos + wideRange * tileSize, 0);
+				PersonTile.transform.position = new Vector3 (xPos + j * tileSize, yPos + columnHeight * tileSize, 0);
 				PersonTile.name = "Person";
 				PersonTile.transform.parent = GameObject.Find ("People").transform; //Link him to the level
 			}
 
-			wideRange = wideRange - heightLeftRange;
+			columnHeight = columnHeight - heightLeftRange;
 			//stop reducing level width if we hit bottom
-			if (wideRange < baseLow) {
-				wideRange = baseLow;
+			if (columnHeight < baseLow) {
+				columnHeight = baseLow;
 				// Marks the last wall column. The floor position is derived from it.
 				highestBasePosition = j;
 			}
@@ -1494,7 +1491,7 @@ public class LevelCreator : MonoBehaviour {
 		xPos = xPos + finalWidth * tileSize;
 
 		// The right wall starts at floor height and climbs by heightLeftRange per column.
-		wideRange = baseLow;
+		columnHeight = baseLow;
 
 		//make sure furthest low we reach is something
 		highestBasePosition = 10;
@@ -1506,7 +1503,7 @@ public class LevelCreator : MonoBehaviour {
 			highestBasePosition = highestBasePosition + j;
 
 			//build on the y axis
-			for (int k = 0; k < wideRange; k++) {
+			for (int k = 0; k < columnHeight; k++) {
 
 
 				GameObject dirtTile = Instantiate (Resources.Load (("Dirt_" + Random.Range (20, 22)), typeof(GameObject))) as GameObject;
@@ -1534,33 +1531,31 @@ public class LevelCreator : MonoBehaviour {
 
 			//first tile always gets a house
 			if (j == 0) {
-				// The object named monsterTile is a house. Column 0 of the right wall always gets
-				// one.
 				setWhatToSpawn = 0;
 			}
 
 			//spawn house
 			if (setWhatToSpawn == 0) {
 				//create house on top
-				GameObject monsterTile = Instantiate (Resources.Load (("House_" + Random.Range (1, 11)), typeof(GameObject))) as GameObject;
-				monsterTile.transform.position = new Vector3 (xPos + j * tileSize, yPos + wideRange * tileSize, 0);
-				monsterTile.name = "House";
-				monsterTile.transform.parent = GameObject.Find ("Houses").transform; //Link him to the level
+				GameObject houseTile = Instantiate (Resources.Load (("House_" + Random.Range (1, 11)), typeof(GameObject))) as GameObject;
+				houseTile.transform.position = new Vector3 (xPos + j * tileSize, yPos + columnHeight * tileSize, 0);
+				houseTile.name = "House";
+				houseTile.transform.parent = GameObject.Find ("Houses").transform; //Link him to the level
 			}
 			//spawn tree/plant
 			if (setWhatToSpawn == 1) {	
 				//create tree on top
-				GameObject PersonTile = Instantiate (Resources.Load (("Tree_" + Random.Range (1, 8)), typeof(GameObject))) as GameObject;
-				PersonTile.transform.position = new Vector3 (xPos + j * tileSize, yPos + wideRange * tileSize, 0);
-				PersonTile.name = "Tree";
-				PersonTile.transform.parent = GameObject.Find ("Trees").transform; //Link him to the level
+				GameObject treeTile = Instantiate (Resources.Load (("Tree_" + Random.Range (1, 8)), typeof(GameObject))) as GameObject;
+				treeTile.transform.position = new Vector3 (xPos + j * tileSize, yPos + columnHeight * tileSize, 0);
+				treeTile.name = "Tree";
+				treeTile.transform.parent = GameObject.Find ("Trees").transform; //Link him to the level
 			}
 				
 			// Raised after the spawn, so each item sits on the column it was placed over.
-			wideRange = heightLeftRange+wideRange;
+			columnHeight = heightLeftRange+columnHeight;
 			//stop raising level height once we reach the starting height
-			if (wideRange > baseHeight) {
-				wideRange = baseHeight;
+			if (columnHeight > baseHeight) {
+				columnHeight = baseHeight;
 				highestBasePosition = j;
 			}
 
@@ -1637,11 +1632,11 @@ public class LevelCreator : MonoBehaviour {
 
 			if (setWhatToSpawn == 0) {
 				//create person on top
-				GameObject monsterTile = Instantiate (Resources.Load (("person_" + Random.Range (1, 7)), typeof(GameObject))) as GameObject;
+				GameObject personTile = Instantiate (Resources.Load (("person_" + Random.Range (1, 7)), typeof(GameObject))) as GameObject;
 				// This spawn is one empty row above the floor top, at row islandHeight + 1.
-				monsterTile.transform.position = new Vector3 (xPos + i * tileSize, yPos + (islandHeight + 1) * tileSize, 0);
-				monsterTile.name = "Person";
-				monsterTile.transform.parent = GameObject.Find ("People").transform; //Link him to the level
+				personTile.transform.position = new Vector3 (xPos + i * tileSize, yPos + (islandHeight + 1) * tileSize, 0);
+				personTile.name = "Person";
+				personTile.transform.parent = GameObject.Find ("People").transform; //Link him to the level
 			}
 			if (setWhatToSpawn == 1) {
 				//create monster on top
