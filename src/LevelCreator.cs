@@ -1585,9 +1585,6 @@ public class LevelCreator : MonoBehaviour {
 		int maxCaveWidth = Random.Range (1, 13);
 		int caveWidth;
 		
-		// Get the variable height for the cave
-		int caveHeight;
-		
 		// Create the island
 		for (int i = 0; i < islandWidth; i++) {
 			
@@ -1746,15 +1743,13 @@ public class LevelCreator : MonoBehaviour {
 	//any foliage can spawn here
 	void CreateRampIsland (int Width, int Height)
 	{
-		//iterator
-		int i = Height;
 		// Height of the current column. Starting at 1 means column 0 is always one tile tall.
-		int j = 1;
+		int columnHeight = 1;
 
 
 		for (int w = 0; w < Width; w++) {
 		
-			for (int h = 0; h < j; h++) {
+			for (int h = 0; h < columnHeight; h++) {
 				
 
 				GameObject dirtTile = Instantiate (Resources.Load (("Dirt_" + Random.Range (14, 33)), typeof(GameObject))) as GameObject;
@@ -1773,12 +1768,12 @@ public class LevelCreator : MonoBehaviour {
 
 			}
 
-			j++;
+			columnHeight++;
 			// Caps the climb at Height, so every column after column Height - 1 is Height tiles
 			// tall.
-			if(j>i)
+			if(columnHeight>Height)
 			{
-				j = i;
+				columnHeight = Height;
 			}
 				
 		}
@@ -1814,10 +1809,10 @@ public class LevelCreator : MonoBehaviour {
 			// Either monster or something on the top then
 			if (setWhatToSpawn == 1) {	
 				//create house on top
-				GameObject monsterTile = Instantiate (Resources.Load (("House_" + Random.Range (1, 4)), typeof(GameObject))) as GameObject;
-				monsterTile.transform.position = new Vector3 (xPos + w * tileSize, yPos + (Height + 1) * tileSize, 0);
-				monsterTile.name = "House";
-				monsterTile.transform.parent = GameObject.Find ("Houses").transform; //Link him to the level
+				GameObject houseTile = Instantiate (Resources.Load (("House_" + Random.Range (1, 4)), typeof(GameObject))) as GameObject;
+				houseTile.transform.position = new Vector3 (xPos + w * tileSize, yPos + (Height + 1) * tileSize, 0);
+				houseTile.name = "House";
+				houseTile.transform.parent = GameObject.Find ("Houses").transform; //Link him to the level
 
 			}
 
