@@ -119,7 +119,7 @@ public class GUIManager : MonoBehaviour
   {
     // Order matters here. Level counts are added into the totals and saved before being zeroed;
     // zeroing first would lose the mission's counts.
-    GameManager.totalCiviliansKilled += GameManager.levelCivilansKilled;
+    GameManager.totalCiviliansKilled += GameManager.levelCiviliansKilled;
     GameManager.totalShotsFired += GameManager.levelShotsFired;
     GameManager.totalMonstersKilled += GameManager.levelMonstersKilled;
     GameManager.totalHousesDestroyed += GameManager.levelHousesDestroyed;
@@ -130,7 +130,7 @@ public class GUIManager : MonoBehaviour
 
    GameManager.levelShotsFired = 0;
    GameManager.levelMonstersKilled = 0;
-   GameManager.levelCivilansKilled = 0;
+   GameManager.levelCiviliansKilled = 0;
    GameManager.levelHousesDestroyed = 0;
    GameManager.levelTreesDestroyed = 0;
    GameManager.levelAccidents = 0;

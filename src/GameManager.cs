@@ -28,7 +28,7 @@ public class GameManager : MonoBehaviour
 
 	public static int levelShotsFired = 0;
 	public static int levelMonstersKilled = 0;
-	public static int levelCivilansKilled = 0;
+	public static int levelCiviliansKilled = 0;
 	public static int levelHousesDestroyed = 0;
 	public static int levelTreesDestroyed = 0;
 	public static int levelAccidents = 0;

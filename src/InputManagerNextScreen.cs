@@ -18,7 +18,7 @@ public class InputManagerNextScreen : MonoBehaviour
             // cleared after Save, ready for the next mission.
             if (Application.loadedLevelName == "MissionSummary")
             {
-                GameManager.totalCiviliansKilled += GameManager.levelCivilansKilled;
+                GameManager.totalCiviliansKilled += GameManager.levelCiviliansKilled;
                 GameManager.totalShotsFired += GameManager.levelShotsFired;
                 GameManager.totalMonstersKilled += GameManager.levelMonstersKilled;
                 GameManager.totalHousesDestroyed += GameManager.levelHousesDestroyed;
@@ -30,7 +30,7 @@ public class InputManagerNextScreen : MonoBehaviour
                 // Reset all of the level stats
                 GameManager.levelShotsFired = 0;
                 GameManager.levelMonstersKilled = 0;
-                GameManager.levelCivilansKilled = 0;
+                GameManager.levelCiviliansKilled = 0;
                 GameManager.levelHousesDestroyed = 0;
                 GameManager.levelTreesDestroyed = 0;
                 GameManager.levelAccidents = 0;

@@ -64,7 +64,7 @@ public class ProjectileScript : MonoBehaviour {
 
         // A civilian costs 100 XP and always ends the shell, even a Ball.
         if (other.gameObject.tag == "Person") {
-            GameManager.levelCivilansKilled++;
+            GameManager.levelCiviliansKilled++;
             GameManager.XP -= 100;
             this.explodeDirt();
             this.explodeBlood();

@@ -89,7 +89,7 @@ public class MenuTests
         GameManager.totalMonstersKilled = 4;
         GameManager.levelMonstersKilled = 2;
         GameManager.levelShotsFired = 5;
-        GameManager.levelCivilansKilled = 1;
+        GameManager.levelCiviliansKilled = 1;
         GameManager.levelAccidents = 3;
         GameManager.shootingPower = 70;
         Play.Load("MissionSummary");
@@ -101,7 +101,7 @@ public class MenuTests
         Play.Press("Fire1");
         Assert.Equal("MissionIntro", Application.loadedLevelName);
         Assert.Equal((6, 5, 1, 3), (GameManager.totalMonstersKilled, GameManager.totalShotsFired, GameManager.totalCiviliansKilled, GameManager.totalAccidents));
-        Assert.Equal((0, 0, 0, 0), (GameManager.levelMonstersKilled, GameManager.levelShotsFired, GameManager.levelCivilansKilled, GameManager.levelAccidents));
+        Assert.Equal((0, 0, 0, 0), (GameManager.levelMonstersKilled, GameManager.levelShotsFired, GameManager.levelCiviliansKilled, GameManager.levelAccidents));
         Assert.Equal(50, GameManager.shootingPower);
         GameManager.totalMonstersKilled = 0;
         GameManager.instance.Load();

@@ -34,7 +34,7 @@ public class ScoringTests
     {
         Settled();
         var (shell, person) = Hit("Person_1");
-        Assert.Equal((-100, 1), (GameManager.XP, GameManager.levelCivilansKilled));
+        Assert.Equal((-100, 1), (GameManager.XP, GameManager.levelCiviliansKilled));
         Assert.False(shell.activeSelf || person.activeSelf);
 
         var (_, monster) = Hit("Monster_2");
